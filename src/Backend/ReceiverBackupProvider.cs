@@ -28,41 +28,41 @@ namespace RENLABEX.CloudFlex.Backend
         using (var f = package.GetWriteStream(true))
         {
           //  Save receiver
-          if ((package.Contents & ReceiverBackupContents.Receiver) > 0)
+          if ((package.Contents & BackupContents.ReceiverSettings) > 0)
             formatter.Serialize(f, receiver);
 
           //  Save receiver channels
-          if ((package.Contents & ReceiverBackupContents.Channels) > 0)
+          if ((package.Contents & BackupContents.Channels) > 0)
             foreach (var channel in receiver.Channels)
               formatter.Serialize(f, channel);
 
           //  Save receiver events
-          if ((package.Contents & ReceiverBackupContents.Events) > 0)
+          if ((package.Contents & BackupContents.Events) > 0)
             foreach (var re in receiver.Events.OrderByDescending(x => x.Id).ToList())
               formatter.Serialize(f, re);
 
           //  Save manual controllers
-          if ((package.Contents & ReceiverBackupContents.ManualController) > 0)
+          if ((package.Contents & BackupContents.ManualControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<ManualControl>())
               formatter.Serialize(f, c);
 
           //  Save remote controllers
-          if ((package.Contents & ReceiverBackupContents.RemoteController) > 0)
+          if ((package.Contents & BackupContents.RemoteControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<RemoteController>())
               formatter.Serialize(f, c);
 
           //  Save virtual controllers
-          if ((package.Contents & ReceiverBackupContents.VirtualController) > 0)
+          if ((package.Contents & BackupContents.VirtualControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<VirtualController>())
               formatter.Serialize(f, c);
 
           //  Save phone controllers
-          if ((package.Contents & ReceiverBackupContents.PhoneController) > 0)
+          if ((package.Contents & BackupContents.PhoneControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<PhoneController>())
               formatter.Serialize(f, c);
 
           //  Save schedules
-          if ((package.Contents & ReceiverBackupContents.Schedule) > 0)
+          if ((package.Contents & BackupContents.Schedules) > 0)
           {
             foreach (var s in receiver.Schedules)
               formatter.Serialize(f, s);
@@ -150,7 +150,7 @@ namespace RENLABEX.CloudFlex.Backend
         using (var f = package.GetWriteStream(true))
         {
           //  Save remote controllers
-          if ((package.Contents & ReceiverBackupContents.RemoteController) > 0)
+          if ((package.Contents & BackupContents.RemoteControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<RemoteController>())
             {
               if (selectedSerialNumbers.Contains(c.SerialNumber))
@@ -158,7 +158,7 @@ namespace RENLABEX.CloudFlex.Backend
             }
 
           //  Save virtual controllers
-          if ((package.Contents & ReceiverBackupContents.VirtualController) > 0)
+          if ((package.Contents & BackupContents.VirtualControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<VirtualController>())
             {
               if (selectedSerialNumbers.Contains(c.SerialNumber))
@@ -166,7 +166,7 @@ namespace RENLABEX.CloudFlex.Backend
             }
 
           //  Save phone controllers
-          if ((package.Contents & ReceiverBackupContents.PhoneController) > 0)
+          if ((package.Contents & BackupContents.PhoneControllers) > 0)
             foreach (var c in receiver.Controllers.OfType<PhoneController>())
             {
               if (selectedSerialNumbers.Contains(c.SerialNumber)) 

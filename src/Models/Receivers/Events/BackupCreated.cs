@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using RENLABEX.CloudFlex.Models.Backup;
 
 namespace RENLABEX.CloudFlex.Models.Receivers.Events
 {

@@ -10,7 +10,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
         {
         }
 
-        public RENLABEX.CloudFlex.Models.Receivers.Events.ReceiverInputStatus InputStatus { get; set; }
+        public RENLABEX.CloudFlex.Models.Receivers.ReceiverInputStatus InputStatus { get; set; }
 
         public int ReceiverSerialNumber { get; set; }
 
@@ -19,7 +19,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
             : base(info, context)
         {
             // Read as a byte, so ReceiverInputStatus values must fit in a byte.
-            InputStatus = ((RENLABEX.CloudFlex.Models.Receivers.Events.ReceiverInputStatus)info.GetByte("InputStatus"));
+            InputStatus = ((RENLABEX.CloudFlex.Models.Receivers.ReceiverInputStatus)info.GetByte("InputStatus"));
             // Data written without this key still loads; a missing value falls back to 0.
             try { ReceiverSerialNumber = info.GetInt32("ReceiverSerialNumber"); } catch { ReceiverSerialNumber = 0; }
         }

@@ -1242,8 +1242,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                 {
                     var flags = (int)flagsByte[0];
                     e.BatteryState = (flags & (1 << 0)) != 0
-                                        ? RemoteControllerBatteryState.Good
-                                        : RemoteControllerBatteryState.Discharged;
+                                        ? RemoteControllerBatteryState.Ok
+                                        : RemoteControllerBatteryState.Low;
                 }
                 
                 return e;
@@ -1282,8 +1282,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                 {
                     var flags = (int)flagsByte[0];
                     e.BatteryState = (flags & (1 << 0)) != 0
-                                        ? RemoteControllerBatteryState.Good
-                                        : RemoteControllerBatteryState.Discharged;
+                                        ? RemoteControllerBatteryState.Ok
+                                        : RemoteControllerBatteryState.Low;
                 }
 
                 // This runs last and overwrites SerialNumber, Position and RemoteControllerType
@@ -1376,7 +1376,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                     var flags = (int)flagsByte[0];
                     // Only the exact character 'A' (0x41, bit 1 on the '@' base) means active; any
                     // other value means inactive.
-                    var inputStatus = flags == 0x41 ? ReceiverInputStatus.InputActive : ReceiverInputStatus.InputInactive;
+                    var inputStatus = flags == 0x41 ? ReceiverInputStatus.Active : ReceiverInputStatus.Inactive;
 
                     var e = new InputStatusChange() {
                         InputStatus = inputStatus,
@@ -2420,7 +2420,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         public List<ReceiverCommand> FetchNetworks()
         {
             return ReceiverCommand.Create(ReceiverCommandType.Sync, 
-                string.Format("&82={0}", CreateFlag((int)SyncData.Scan))
+                string.Format("&82={0}", CreateFlag((int)SyncData.Networks))
                 );
         }
         
@@ -2431,7 +2431,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         /// <returns>Список комманд для отправки.</returns>
         public List<ReceiverCommand> FetchSchedulers() {
             return ReceiverCommand.Create(ReceiverCommandType.Sync,
-                string.Format("&82={0}", CreateFlag((int)SyncData.Schedules)));
+                string.Format("&82={0}", CreateFlag((int)SyncData.Schedulers)));
         }
 
         /// <summary>
