@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -8,6 +9,16 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
     [Serializable]
     public class ActionBlockedBySchedule : ReceiverEvent
     {
+        public ActionBlockedBySchedule()
+            : base()
+        {
+        }
+
+        public ActionBlockedBySchedule(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         /// <summary>
         /// Comma-joined view of BlockedChannelsActivation, e.g. {2,5} gives "2,5"; null gives "".
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -8,6 +9,16 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
     [Serializable]
     public class ActionInitiatedBySchedule : ReceiverEvent
     {
+        public ActionInitiatedBySchedule()
+            : base()
+        {
+        }
+
+        public ActionInitiatedBySchedule(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         /// <summary>
         /// Comma-joined view of ChannelsActivated, e.g. {1,2} gives "1,2"; null gives "".
         /// </summary>

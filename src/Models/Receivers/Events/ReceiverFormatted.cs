@@ -5,6 +5,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
     /// <summary>
     /// Has no fields of its own and serializes only the base fields.
     /// </summary>
+    [System.Serializable]
     public class ReceiverFormatted : ReceiverEvent
     {
         public ReceiverFormatted()

@@ -1,10 +1,21 @@
 using System;
+using System.Runtime.Serialization;
 
 namespace RENLABEX.CloudFlex.Models.Receivers.Events
 {
     [Serializable]
     public class ScheduleExceptionChanged : ReceiverEvent
     {
+        public ScheduleExceptionChanged()
+            : base()
+        {
+        }
+
+        public ScheduleExceptionChanged(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         /// <summary>
         /// Number of the changed schedule exception; not written by GetObjectData.
         /// </summary>
