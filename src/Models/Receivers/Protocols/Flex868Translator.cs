@@ -2081,9 +2081,9 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                     case ReceiverEventType.SynchronizationEnd:
                         break;
                     case ReceiverEventType.AllRemoteControllersRemoved:
+                        el = 9;
                         break;
                     case ReceiverEventType.AllEventsRemoved:
-                        el = 9;
                         break;
                     case ReceiverEventType.BackupCreated:
                         break;
@@ -2113,9 +2113,9 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                         var eu = (RemoteControllerUsed)e;
                         bn = eu.ButtonNumber.ToString();
                         mk = IntsToFlags(eu.ChannelsActivated).ToString();
-                        // The battery character is '@' with (state - 1) added. The parser reads
-                        // only bit 0 of it, as "good".
-                        ff = ((char)(0x40 | ((int)eu.BatteryState - 1))).ToString();
+                        // Bit 0 of the battery character on the '@' base means "good", as the
+                        // parser reads it.
+                        ff = ((char)(0x40 | (eu.BatteryState == RemoteControllerBatteryState.Ok ? 1 : 0))).ToString();
                     }
 
                 } else if (e is AbstractConnectionEvent) {
