@@ -1,5 +1,6 @@
 using RENLABEX.CloudFlex.Backend.Extensions;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Resources;
 using System.Runtime.Serialization;
@@ -43,8 +44,8 @@ namespace RENLABEX.CloudFlex.Models
         protected abstract string GetDescriptionTemplate();
 
         private static ResourceManager _rm = new System.Resources.ResourceManager("RENLABEX.CloudFlex.Resources.Global.Events", typeof(RENLABEX.CloudFlex.Resources.Events).Assembly);
-        private static Dictionary<System.Globalization.CultureInfo, Dictionary<Type, AdvancedStringFormat>> _descriptionTemplates = new Dictionary<System.Globalization.CultureInfo, Dictionary<Type, AdvancedStringFormat>>();
-        private static Dictionary<System.Globalization.CultureInfo, Dictionary<string, string>> _resources = new Dictionary<System.Globalization.CultureInfo, Dictionary<string, string>>();
+        private static ConcurrentDictionary<System.Globalization.CultureInfo, ConcurrentDictionary<Type, AdvancedStringFormat>> _descriptionTemplates = new ConcurrentDictionary<System.Globalization.CultureInfo, ConcurrentDictionary<Type, AdvancedStringFormat>>();
+        private static ConcurrentDictionary<System.Globalization.CultureInfo, ConcurrentDictionary<string, string>> _resources = new ConcurrentDictionary<System.Globalization.CultureInfo, ConcurrentDictionary<string, string>>();
 
         private string GetDescriptionTemplateLocalized(string resourceName, System.Globalization.CultureInfo lang = null)
         {
@@ -60,7 +61,7 @@ namespace RENLABEX.CloudFlex.Models
                 {
                     if (!_resources.ContainsKey(lang))
                     {
-                        _resources.Add(lang, new Dictionary<string, string>());
+                        _resources.TryAdd(lang, new ConcurrentDictionary<string, string>());
                     }
                 }
             }
@@ -72,7 +73,7 @@ namespace RENLABEX.CloudFlex.Models
                     {
                         // The looked-up string is cached even when null, so each culture and name
                         // reaches the ResourceManager once.
-                        _resources[lang].Add(resourceName, _rm.GetString(resourceName, lang));
+                        _resources[lang].TryAdd(resourceName, _rm.GetString(resourceName, lang));
                     }
                 }
             }
@@ -92,7 +93,7 @@ namespace RENLABEX.CloudFlex.Models
                 {
                     if (!_descriptionTemplates.ContainsKey(lang))
                     {
-                        _descriptionTemplates.Add(lang, new Dictionary<Type, AdvancedStringFormat>());
+                        _descriptionTemplates.TryAdd(lang, new ConcurrentDictionary<Type, AdvancedStringFormat>());
                     }
                 }
             }
@@ -104,7 +105,7 @@ namespace RENLABEX.CloudFlex.Models
                     {
                         // Parsed once per culture and concrete type and kept for the life of the
                         // process.
-                        _descriptionTemplates[lang].Add(this.GetType(), new AdvancedStringFormat(this.GetDescriptionTemplateLocalized(this.GetDescriptionTemplate(), lang)));
+                        _descriptionTemplates[lang].TryAdd(this.GetType(), new AdvancedStringFormat(this.GetDescriptionTemplateLocalized(this.GetDescriptionTemplate(), lang)));
                     }
                 }
             }
