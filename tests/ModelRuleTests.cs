@@ -58,9 +58,10 @@ namespace RENLABEX.CloudFlex.Tests
                 var c = ReceiverControllerFactory.FromEnum(t);
                 if (c == null) continue;
                 Assert.Equal(t, ReceiverControllerFactory.ToEnum(c));
-                Assert.IsAssignableFrom(ReceiverControllerFactory.TypeFromEnum(t), c);
+                Assert.Equal(ReceiverControllerFactory.TypeFromEnum(t), c.GetType());
             }
             Assert.Null(ReceiverControllerFactory.FromEnum(ReceiverControllerType.Unknown));
+            Assert.IsType<PhoneController>(ReceiverControllerFactory.FromEnum(ReceiverControllerType.PhoneController));
 
             var made = 0;
             foreach (ReceiverEventType t in Enum.GetValues(typeof(ReceiverEventType)))

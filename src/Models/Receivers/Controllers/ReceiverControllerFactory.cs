@@ -24,6 +24,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
           return new Mix();
         case ReceiverControllerType.Default:
           return new Default();
+        case ReceiverControllerType.PhoneController:
+          return new PhoneController();
         default:
           return null;
       }
@@ -42,13 +44,15 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
         case ReceiverControllerType.Standard:
           return typeof(Standard);
         case ReceiverControllerType.Flex868ManualControl:
-          return typeof(ManualControl);
+          return typeof(Flex868ManualController);
         case ReceiverControllerType.VirtualController:
           return typeof(VirtualController);
         case ReceiverControllerType.Mix:
           return typeof(Mix);
         case ReceiverControllerType.Default:
           return typeof(Default);
+        case ReceiverControllerType.PhoneController:
+          return typeof(PhoneController);
         default:
           return null;
       }
@@ -75,6 +79,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
         return ReceiverControllerType.Mix;
       if (o is Default)
         return ReceiverControllerType.Default;
+      if (o is PhoneController)
+        return ReceiverControllerType.PhoneController;
       return ReceiverControllerType.Unknown;
     }
   }
