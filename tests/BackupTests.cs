@@ -47,6 +47,12 @@ namespace RENLABEX.CloudFlex.Tests
             used.ChannelsActivated = new[] { 1, 2 };
             used.BatteryState = RemoteControllerBatteryState.Low;
             r.Events.OfType<PinViolationDetected>().Single().Attempts = 5;
+            r.Events.OfType<ScheduleChanged>().Single().ScheduleNumber = 4;
+            r.Events.OfType<ScheduleExceptionChanged>().Single().ScheduleExceptionNumber = 6;
+            var initiated = r.Events.OfType<ActionInitiatedBySchedule>().Single();
+            initiated.ScheduleNumber = 7;
+            initiated.ChannelsActivated = new[] { 2 };
+            r.Events.OfType<ActionBlockedBySchedule>().Single().BlockedChannelsActivation = new[] { 1 };
             r.Controllers = new List<ReceiverController>
             {
                 new Flex868ManualController { SerialNumber = "1", Position = 1, Buttons = { Button(1, 1) } },
@@ -94,6 +100,10 @@ namespace RENLABEX.CloudFlex.Tests
             Assert.Equal(new[] { 1, 2 }, used.ChannelsActivated);
             Assert.Equal(RemoteControllerBatteryState.Low, used.BatteryState);
             Assert.Equal(5, items.OfType<PinViolationDetected>().Single().Attempts);
+            Assert.Equal(4, items.OfType<ScheduleChanged>().Single().ScheduleNumber);
+            Assert.Equal(6, items.OfType<ScheduleExceptionChanged>().Single().ScheduleExceptionNumber);
+            Assert.Equal("7 2", items.OfType<ActionInitiatedBySchedule>().Select(e => e.ScheduleNumber + " " + e.ChannelsList).Single());
+            Assert.Equal("1", items.OfType<ActionBlockedBySchedule>().Single().ChannelsList);
 
             Assert.Single(items.OfType<Flex868ManualController>());
             var remote = items.OfType<Standard>().Single();

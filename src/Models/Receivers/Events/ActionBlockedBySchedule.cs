@@ -17,6 +17,13 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
         public ActionBlockedBySchedule(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            BlockedChannelsActivation = (int[])info.GetValue("BlockedChannelsActivation", typeof(int[]));
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("BlockedChannelsActivation", BlockedChannelsActivation);
         }
 
         /// <summary>

@@ -17,6 +17,15 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
         public ActionInitiatedBySchedule(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            ChannelsActivated = (int[])info.GetValue("ChannelsActivated", typeof(int[]));
+            ScheduleNumber = info.GetInt32("ScheduleNumber");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ChannelsActivated", ChannelsActivated);
+            info.AddValue("ScheduleNumber", ScheduleNumber);
         }
 
         /// <summary>

@@ -14,10 +14,17 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
         public ScheduleChanged(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            ScheduleNumber = info.GetInt32("ScheduleNumber");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ScheduleNumber", ScheduleNumber);
         }
 
         /// <summary>
-        /// Number of the changed schedule; not written by GetObjectData.
+        /// Number of the changed schedule.
         /// </summary>
         public int ScheduleNumber { get; set; }
 

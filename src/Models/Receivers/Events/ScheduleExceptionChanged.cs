@@ -14,10 +14,17 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Events
         public ScheduleExceptionChanged(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            ScheduleExceptionNumber = info.GetInt32("ScheduleExceptionNumber");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ScheduleExceptionNumber", ScheduleExceptionNumber);
         }
 
         /// <summary>
-        /// Number of the changed schedule exception; not written by GetObjectData.
+        /// Number of the changed schedule exception.
         /// </summary>
         public int ScheduleExceptionNumber { get; set; }
 
