@@ -65,6 +65,14 @@ namespace RENLABEX.CloudFlex.Tests
         }
 
         [Fact]
+        public void AFailedSaveIsReported()
+        {
+            var p = new BackupPackage { ReceiverId = 9 };
+            Assert.ThrowsAny<ArgumentException>(() => storage.Save(p));
+            Assert.Null(p.Path);
+        }
+
+        [Fact]
         public void ContentsAndExtensionsMapBothWays()
         {
             foreach (var c in new[] { 0, 1, 24, 25, 26, 50, 255 }.Select(i => (BackupContents)i))

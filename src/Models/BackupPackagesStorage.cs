@@ -160,7 +160,7 @@ namespace RENLABEX.CloudFlex.Models
 
         public bool ReceiverStorageExists(long receiverId, bool isTemp = false)
         {
-            return Directory.Exists(this.GetReceiverStoragePath(receiverId, isTemp));
+            return Directory.Exists(this.BasePath + (isTemp ? TEMP_SUFFIX : "") + "/" + receiverId.ToString());
         }
 
         public void Remove(BackupPackage package, bool isTemp = false)
@@ -234,10 +234,11 @@ namespace RENLABEX.CloudFlex.Models
 
         public void Save(BackupPackage package, bool isTemp = false)
         {
-            // Packages with a receiver id of zero or less are ignored. IO errors inside are
-            // swallowed without notice.
+            // Packages with a receiver id of zero or less are ignored. An IO error leaves the
+            // package at its old path and is passed on to the caller.
             if (package.ReceiverId > 0)
             {
+                string oldPath = package.Path;
                 try
                 {
                     // A package without a path, an id or an existing file is created as a new
@@ -256,7 +257,7 @@ namespace RENLABEX.CloudFlex.Models
                         File.Move(path, package.Path);
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception) { package.Path = oldPath; throw; }
             }
         }
 

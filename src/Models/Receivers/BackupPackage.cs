@@ -28,12 +28,11 @@ namespace RENLABEX.CloudFlex.Models.Receivers
         }
 
         /// <summary>
-        /// Opens for reading only, but OpenOrCreate means a missing file at Path is created empty
-        /// rather than throwing, so a lost backup reads as zero bytes.
+        /// Opens for reading only; a missing file at Path throws.
         /// </summary>
         public FileStream GetReadStream()
         {
-            return new FileStream(Path, FileMode.OpenOrCreate, FileAccess.Read);
+            return new FileStream(Path, FileMode.Open, FileAccess.Read);
         }
 
         /// <summary>
