@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Linq;
+using RENLABEX.CloudFlex.Backend.Extensions;
 using RENLABEX.CloudFlex.Models.Receivers;
 using RENLABEX.CloudFlex.Models.Receivers.Events;
 using RENLABEX.CloudFlex.Models.Receivers.Protocols;
@@ -42,6 +43,12 @@ namespace RENLABEX.CloudFlex.Tests
         {
             var e = Parse("0801=8&0802=&0803=&0804=2&0805=42&0806=&0807=&0808=&0809=1&0810=4");
             Assert.Equal("sn:42;pos:1;rct:Standard 433 MHz", e.SearchableText);
+        }
+
+        [Fact]
+        public void TimeFormatParametersKeepTheirColons()
+        {
+            Assert.Equal(new[] { "HH:mm" }, new AdvancedStringFormat("At {Timestamp:HH:mm}").Placeholders.Single().Parameters);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace RENLABEX.CloudFlex.Backend.Extensions
             FormattingString = Regex.Replace(format, @"\{[^}]*}", (match) =>
             {
                 var placeh = match.Value;
-                string[] memberAndParams = placeh.Substring(1, placeh.Length - 2).Split(':');
+                string[] memberAndParams = placeh.Substring(1, placeh.Length - 2).Split(new[] { ':' }, 2);
 
                 var p = new Placeholder();
                 p.MemberName = memberAndParams[0];
@@ -101,24 +101,21 @@ namespace RENLABEX.CloudFlex.Backend.Extensions
             {
                 if (input[i] == '"')
                     inString = !inString;
-                if (i == input.Length - 1)
-                    result.Add(input.Substring(pos));
-                else if (input[i] == ',' && !inString)
+                if (input[i] == ',' && !inString)
                 {
                     result.Add(input.Substring(pos, i - pos));
                     pos = i + 1;
                 }
+                if (i == input.Length - 1)
+                    result.Add(input.Substring(pos));
             }
             return result.ToArray();
         }
 
         public string Format(object viewModel)
         {
-            string formattingString = FormattingString;
-            int placeholderCount = 0;
-            foreach (var placeholder in Placeholders)
-                formattingString = formattingString.Replace("{" + placeholderCount++ + "}", GetMemberValue(placeholder, viewModel));
-            return formattingString;
+            // One pass, so a member value that holds "{1}" is not replaced again.
+            return Regex.Replace(FormattingString, @"\{(\d+)\}", (match) => GetMemberValue(Placeholders[int.Parse(match.Groups[1].Value)], viewModel));
         }
 
         protected string GetMemberValue(Placeholder p, object viewModel)
@@ -154,7 +151,7 @@ namespace RENLABEX.CloudFlex.Backend.Extensions
                 {
                     // With parameters, a collection is joined using the first parameter as
                     // separator; other parameters are ignored.
-                    if (o is IEnumerable)
+                    if (o is IEnumerable && !(o is string))
                         return ((IEnumerable)o).Join(p.Parameters[0]);
 
                     var type = o.GetType();
