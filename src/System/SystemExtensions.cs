@@ -140,10 +140,10 @@ namespace System {
 
         /// <summary>
         /// Despite its name, "to" is a length, not an end index: it is capped at what remains after
-        /// start, so ("abcdef", 2, 10) gives "cdef".
+        /// start, so ("abcdef", 2, 10) gives "cdef"; a start past the end gives "".
         /// </summary>
         public static string SafeSubstring(this string value, int from, int to) {
-            var start = from < 0 ? 0 : from;
+            var start = from < 0 ? 0 : Math.Min(from, value.Length);
             return value.Substring(start, Math.Min(to, value.Length - start));
         }
         /// <summary>
@@ -202,11 +202,11 @@ namespace System {
                                     foreach(var el in ((System.Collections.ICollection)value)) {
                                         var name= string.Format("{0}[{1}]", pi.Name,c);
                                         cRecursion = new StringBuilder(tpRecursion).Insert(0, txRecursion, recursion).ToString();
-                                        sb.AppendFormat("{0}{1} = {2}\n", cRecursion, name, el.ToString());
+                                        sb.AppendFormat("{0}{1} = {2}\n", cRecursion, name, el ?? "null");
                                         // Each element starts a fresh dump at depth 0 with a limit
                                         // of recursion+2, so element depth does not add to the
                                         // outer depth.
-                                        sb.Append(DumpObject(el, recursion + 2, 0));
+                                        if (el != null) sb.Append(DumpObject(el, recursion + 2, 0));
                                         c++;
                                     }
                                     sb.Append(DumpObject(value, maxRecursion, recursion + 1));
@@ -257,10 +257,9 @@ namespace System {
         public static string GetEnumStringValue(Enum value) {
             string output = null;
             Type type = value.GetType();
-            StringValueAttribute[] attribs = type.GetField(value.ToString()).GetCustomAttributes(typeof(StringValueAttribute), false) as StringValueAttribute[];
-            // attribs is non-null here because GetCustomAttributes returns an array of the
-            // requested attribute type.
-            if (attribs.Length > 0) {
+            StringValueAttribute[] attribs = type.GetField(value.ToString())?.GetCustomAttributes(typeof(StringValueAttribute), false) as StringValueAttribute[];
+            // attribs is null for a combined flag or an undefined number, which has no field.
+            if ((attribs != null) && (attribs.Length > 0)) {
                 output = attribs[0].Value;
             }
             return output;

@@ -47,13 +47,14 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import
         /// </summary>
         public bool ReadFile(string filePath, bool displayInfo = false)
         {
+            _isReadedFile = false;
             if (File.Exists(filePath))
             {
+                BinaryReader bin = null;
                 try
                 {
-                    // The stream is only closed on the success path below; an exception leaves the
-                    // file handle open until finalization.
-                    BinaryReader bin = new BinaryReader(File.Open(filePath, FileMode.Open));
+                    // The file is opened for reading only and closed on both paths.
+                    bin = new BinaryReader(File.OpenRead(filePath));
 
                     // The file header is read and discarded; its id, size and version are not
                     // checked.
@@ -130,6 +131,8 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import
                 }
                 catch (Exception)
                 {
+                    if (bin != null)
+                        bin.Close();
                     _isReadedFile = false;
                 }
                 

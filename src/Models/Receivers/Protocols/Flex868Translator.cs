@@ -225,8 +225,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
             // Reverses the tenths encoding: 653 becomes 65.3, which is 65 s plus a fraction.
             var time = t.Value / 10.0;
             var timeInt = (int)time;
-            // Rounds up so that a binary fraction such as 0.29999 becomes 300 ms, not 299.
-            var timeFrac = (int)Math.Ceiling((time - timeInt) * 1000);
+            // Rounds to the nearest millisecond, so 0.29999 gives 300 ms and 0.10000001 gives 100.
+            var timeFrac = (int)Math.Round((time - timeInt) * 1000);
 
             return new TimeSpan(0, 0, 0, timeInt, timeFrac);
         }
