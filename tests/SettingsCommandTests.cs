@@ -89,17 +89,17 @@ namespace RENLABEX.CloudFlex.Tests
         [Fact]
         public void SchedulesAndExceptionsComeBack()
         {
-            var s = new ReceiverSchedule { Number = 2, Description = "Night", IsActive = true, Time = new TimeSpan(7, 30, 0), DaysOfWeek = DaysOfWeek.Monday | DaysOfWeek.Friday,
+            var s = new ReceiverSchedule { Number = 2, Description = "Night & day", IsActive = true, Time = new TimeSpan(7, 30, 0), DaysOfWeek = DaysOfWeek.Monday | DaysOfWeek.Friday,
                 Action = ReceiverScheduleAction.Lock, Channel = new ReceiverChannel { Number = 3 } };
             foreach (var n in new[] { 2, 8, 16 })
                 s.ExceptionRelations.Add(new ReceiverScheduleToExceptionRelation { Schedule = s, ScheduleException = new ReceiverScheduleException { Number = n } });
-            var e = new ReceiverScheduleException { Number = 5, Description = "Xmas", StartDate = new DateTime(2026, 12, 24), EndDate = new DateTime(2026, 12, 26), EveryYear = true };
+            var e = new ReceiverScheduleException { Number = 5, Description = "Xmas\nEve", StartDate = new DateTime(2026, 12, 24), EndDate = new DateTime(2026, 12, 26), EveryYear = true };
 
             var back = Back(t.SendSchedule(s).Concat(t.SendScheduleException(e)).ToList());
 
             var bs = back.OfType<ReceiverSchedule>().Single();
             Assert.Equal(2, bs.Number);
-            Assert.Equal("Night", bs.Description);
+            Assert.Equal("Night  day", bs.Description);
             Assert.True(bs.IsActive);
             Assert.Equal(new TimeSpan(7, 30, 0), bs.Time);
             Assert.Equal(DaysOfWeek.Monday | DaysOfWeek.Friday, bs.DaysOfWeek);
@@ -109,7 +109,7 @@ namespace RENLABEX.CloudFlex.Tests
 
             var be = back.OfType<ReceiverScheduleException>().Single();
             Assert.Equal(5, be.Number);
-            Assert.Equal("Xmas", be.Description);
+            Assert.Equal("Xmas\r\nEve", be.Description);
             Assert.Equal(e.StartDate, be.StartDate);
             Assert.Equal(e.EndDate, be.EndDate);
             Assert.True(be.EveryYear);

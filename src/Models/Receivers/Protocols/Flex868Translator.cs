@@ -1840,7 +1840,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                     // 0D06 Действие    Целое
                     // 0D07	Номер канала	Целое
                     // 0D08	Исключения: номера исключений, которые включены в расписании. 	Три символа, каждый — 64 + битовая маска шести исключений
-                    sb.Append("&0D02=").Append(s.Description);
+                    sb.Append("&0D02=").Append(this.EscapeString(s.Description));
                     sb.Append("&0D03=").Append(s.IsActive ? "1" : "0");
                     // "hhmm" uses the hours component, so 07:30 is written as "0730".
                     sb.Append("&0D04=").Append(s.Time.ToString(@"hhmm"));
@@ -1978,7 +1978,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                         n |= (0x1 << 0);
                     }
                     
-                    sb.Append("&0E02=").Append(se.Description);
+                    sb.Append("&0E02=").Append(this.EscapeString(se.Description));
                     // Dates are written as yyyyMMdd, matching ParseReceiverScheduleException.
                     sb.Append("&0E03=").Append(se.StartDate.ToString(@"yyyyMMdd"));
                     sb.Append("&0E04=").Append(se.EndDate.ToString(@"yyyyMMdd"));
