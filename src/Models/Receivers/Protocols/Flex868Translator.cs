@@ -299,14 +299,14 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         {
             // Wraps each single value in a one-element list so that both input shapes share one
             // parser.
-            var data2 = new Dictionary<string, List<string>>();
+            var listData = new Dictionary<string, List<string>>();
             foreach (var kvp in data) {
-                var l = new List<string>();
-                l.Add(kvp.Value);
-                data2.Add(kvp.Key, l);
+                var values = new List<string>();
+                values.Add(kvp.Value);
+                listData.Add(kvp.Key, values);
             }
 
-            return ParseInboundData(data2);
+            return ParseInboundData(listData);
         }
 
         /// <summary>
@@ -513,9 +513,9 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                         var bitsInsideString = exceptionsStr[strCount];
                         // exceptionNumber keeps increasing across characters, so bit 1 of the
                         // second character is exception 7.
-                        for (var bytesTestCount = 1; bytesTestCount < 64 && exceptionNumber <= 16; bytesTestCount *= 2, exceptionNumber++)
+                        for (var bit = 1; bit < 64 && exceptionNumber <= 16; bit *= 2, exceptionNumber++)
                         {
-                            if ((bitsInsideString & bytesTestCount) == bytesTestCount)
+                            if ((bitsInsideString & bit) == bit)
                             {
                                 // The related exception carries only its number; the other fields
                                 // are filled elsewhere.
@@ -567,7 +567,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
 
             if (exceptionNumber > 0)
             {
-                var furtherParsedException = new ReceiverScheduleException()
+                var scheduleException = new ReceiverScheduleException()
                 {
                     Number = exceptionNumber.Value,
                     Description = UnescapeString(data.GetValue("0E02", "")),
@@ -607,8 +607,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                     return null;
                 }
 
-                furtherParsedException.StartDate = startDate.Value;
-                furtherParsedException.EndDate = endDate.Value;
+                scheduleException.StartDate = startDate.Value;
+                scheduleException.EndDate = endDate.Value;
 
                 var allBooleansStr = data.GetValue("0E05", null);
                 if (allBooleansStr != null && allBooleansStr.Length >= 1)
@@ -616,10 +616,10 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                     // Bit 1 of the flag character is "every year"; the '@' base does not affect
                     // that bit.
                     var bInt = (int)allBooleansStr[0];
-                    furtherParsedException.EveryYear = (bInt & 1) != 0;
+                    scheduleException.EveryYear = (bInt & 1) != 0;
                 }
 
-                return furtherParsedException;
+                return scheduleException;
             }
 
             return null;
@@ -687,20 +687,20 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         /// <returns> <see cref="Receivers.Events.ReceiverStatusInfoEvent"/>. </returns>
         protected ReceiverStatusInfoEvent ParseReceiverStatusInfo(IDictionary<string, string> data, bool isTransient = false)
         {
-            var servType = data.ContainsKey("87")
+            var statusType = data.ContainsKey("87")
                                     ? new int?(data.GetValueAsInt32("87", 0))
                                     : null;
             
 
-            ReceiverStatusInfoEvent receivStatusInfo = null;
+            ReceiverStatusInfoEvent receiverStatusInfo = null;
 
             // An explicit 87 value produces an event only for value 3 (restart). Without 87, a
             // restart is assumed only for the transient event-type-11 path.
-            if (servType.HasValue)
+            if (statusType.HasValue)
             {
-                if (servType.Value == 3)
+                if (statusType.Value == 3)
                 {
-                    receivStatusInfo = new ReceiverRestarted()
+                    receiverStatusInfo = new ReceiverRestarted()
                     {
                         IsTransient = isTransient,
                     };
@@ -710,14 +710,14 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
             {
                 if (isTransient)
                 {
-                    receivStatusInfo = new ReceiverRestarted()
+                    receiverStatusInfo = new ReceiverRestarted()
                     {
                         IsTransient = isTransient,
                     };
                 }
             }
 
-            return receivStatusInfo;
+            return receiverStatusInfo;
         }
 
         /// <summary>
@@ -997,8 +997,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         /// <returns>Созданное событие.</returns>
         protected ReceiverEvent ParseReceiverEvent(IDictionary<string, string> data) {
             ReceiverEvent e = null;
-            var eventTypeStr = data.GetValueAsInt32("0804", 0);
-            switch (eventTypeStr) {
+            var eventType = data.GetValueAsInt32("0804", 0);
+            switch (eventType) {
                 case 1:
                     e = ParseRemoteControllerUsedEvent(data);
                     break;
@@ -1080,7 +1080,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
             e.IsTransient = data.ContainsKey("0811") && data.GetValueAsInt32("0811", 0) == 1;
 
             // Type 11 (restart) is always transient, whatever 0811 says.
-            if (eventTypeStr == 11) {
+            if (eventType == 11) {
                 e.IsTransient = true;
             }
 
@@ -1162,18 +1162,18 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         /// <param name="data">Данные для создания событий <see cref="SynchronizationEnd"/>.</param>
         /// <returns>Экземпляр для события завершения синхронизации.</returns>
         protected SynchronizationEnd ParseSynchronizationEvent(IDictionary<string, string> data) {
-            var le = 0;
+            var scope = 0;
 
-            var lsStr = data.GetValue("82", null);
-            if (lsStr.Length > 0) {
+            var scopeStr = data.GetValue("82", null);
+            if (scopeStr.Length > 0) {
                 // The sync scope is sent as '@' plus the SyncData value, the same encoding as
                 // CreateFlag.
-                le = lsStr[0] - 64;
+                scope = scopeStr[0] - 64;
             }
 
             return new SynchronizationEnd()
             {
-                Scope = (SyncData)le
+                Scope = (SyncData)scope
             };
         }
 
@@ -1197,11 +1197,9 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         private string ParseLongControllerSerialNumber(IDictionary<string, string> data, bool resultToDec = false)
         {
             if (data.ContainsAllKeys("0805", "0806", "0809", "0810")) {
-                var sn = "";
-
                 // Concatenates fixed-width hex parts of 2 + 4 + 2 + 8 = 16 digits. For example,
                 // 0810 = 1, 0809 = 2, 0806 = 3, 0805 = 4 gives "0100020300000004".
-                sn = data.GetValueAsInt64("0810", 0).ToString("X2");
+                var sn = data.GetValueAsInt64("0810", 0).ToString("X2");
                 sn += data.GetValueAsInt64("0809", 0).ToString("X4");
                 sn += data.GetValueAsInt64("0806", 0).ToString("X2");
                 sn += data.GetValueAsInt64("0805", 0).ToString("X8");
@@ -1229,7 +1227,7 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
         /// <returns>Событие использования контроллера на приёмнике.</returns>
         public AbstractRemoteControllerUsedEvent ParseVirtualControllerUsedEvent(IDictionary<string, string> data) {
             if (data.ContainsAllKeys("0805", "0806", "0807", "0808", "0809", "0810")) {
-                var e = (AbstractRemoteControllerUsedEvent)new VirtualRemoteControllerUsed();
+                var e = new VirtualRemoteControllerUsed();
 
                 e.SerialNumber = ParseLongControllerSerialNumber(data);
                 e.ReceiverSerialNumber = data.GetValueAsInt32("sn", 0);
@@ -1700,22 +1698,22 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
             foreach (var b in controller.Buttons)
             {
                 i++;
-                var ctr = "&07" + (i + 2).ToString().PadLeft(2, '0') + "=";
-                var chs = "&07" + ((i + 0x12).ToString()) + "=";
+                var buttonKey = "&07" + (i + 2).ToString().PadLeft(2, '0') + "=";
+                var channelsKey = "&07" + ((i + 0x12).ToString()) + "=";
 
-                bs.Append(ctr + b.Number);
-                cs.Append(chs + this.ChannelsToMask(b.Channels));
+                bs.Append(buttonKey + b.Number);
+                cs.Append(channelsKey + this.ChannelsToMask(b.Channels));
             }
             // The loop below fills the remaining slots up to 16 with button 0 and an empty mask
             // '@', so slots left from earlier data are overwritten.
             i++;
             for (; i <= 16; i++)
             {
-                var ctr = "&07" + (i + 2).ToString().PadLeft(2, '0') + "=";
-                var chs = "&07" + ((i + 0x12).ToString()) + "=";
+                var buttonKey = "&07" + (i + 2).ToString().PadLeft(2, '0') + "=";
+                var channelsKey = "&07" + ((i + 0x12).ToString()) + "=";
 
-                bs.Append(ctr + "0");
-                cs.Append(chs + '@');
+                bs.Append(buttonKey + "0");
+                cs.Append(channelsKey + '@');
             }
             sb.Append(bs);
             sb.Append(cs);
@@ -1742,11 +1740,11 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
             if (button != null)
             {
                 // 'P' takes the place of the channel mask for signalization mode.
-                char channelsCall = (button.IsSignalizationMode)
+                char channelsMask = (button.IsSignalizationMode)
                                       ? 'P'
                                       : this.ChannelsToMask(button.Channels);
 
-                sb.Append("&0201=" + channelsCall);
+                sb.Append("&0201=" + channelsMask);
                 // Whole seconds are expected here. TotalSeconds can include a fraction, which
                 // would then be written as is.
                 sb.Append("&0202=" + button.ActivationTime.TotalSeconds);
@@ -1848,12 +1846,12 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                     sb.Append("&0D05=");
                     foreach (var t in (DaysOfWeek[])Enum.GetValues(typeof(DaysOfWeek)))
                     {
-                        var bitPositionOfEnum = (short)t;
+                        var dayFlag = (short)t;
                         if ((s.DaysOfWeek & t) == t)
                         {
                             // Log2 of a single-day flag gives its digit. For example, the flag
                             // value 8 writes "3", the inverse of the parsing above.
-                            sb.Append(Math.Log(bitPositionOfEnum, 2));
+                            sb.Append(Math.Log(dayFlag, 2));
                         }
                     }
 
@@ -2039,104 +2037,104 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Protocols
                 #region Заполнение поля данных
 
                 var data = new StringBuilder();
-                int el = 0; // тип
+                int typeNumber = 0; // тип
 
                 //Определение типа для отправки
                 var eventType = ReceiverEventFactory.ToEnum(e);
                 // Types without a mapping keep 0.
                 switch (eventType) {
                     default:
-                        el = 0;
+                        typeNumber = 0;
                         break;
                     case ReceiverEventType.RemoteControllerUsed:
-                        el = 1;
+                        typeNumber = 1;
                         break;
                     case ReceiverEventType.UnknownRemoteControllerUsed:
-                        el = 1;
+                        typeNumber = 1;
                         break;
                     case ReceiverEventType.VirtualRemoteControllerUsed:
-                        el = 1;
+                        typeNumber = 1;
                         break;
                     case ReceiverEventType.RemoteControllerAdded:
-                        el = 2;
+                        typeNumber = 2;
                         break;
                     case ReceiverEventType.RemoteControllerRemoved:
-                        el = 3;
+                        typeNumber = 3;
                         break;
                     case ReceiverEventType.RemoteConnectionEstablished:
-                        el = 4;
+                        typeNumber = 4;
                         break;
                     case ReceiverEventType.LocalConnectionEstablished:
-                        el = 5;
+                        typeNumber = 5;
                         break;
                     case ReceiverEventType.ManualControlUsed:
-                        el = 6;
+                        typeNumber = 6;
                         break;
                     case ReceiverEventType.MenuAccessed:
-                        el = 7;
+                        typeNumber = 7;
                         break;
                     case ReceiverEventType.PinViolationDetected:
-                        el = 8;
+                        typeNumber = 8;
                         break;
                     case ReceiverEventType.SynchronizationEnd:
                         break;
                     case ReceiverEventType.AllRemoteControllersRemoved:
-                        el = 9;
+                        typeNumber = 9;
                         break;
                     case ReceiverEventType.AllEventsRemoved:
                         break;
                     case ReceiverEventType.BackupCreated:
                         break;
                     case ReceiverEventType.ReceiverFormatted:
-                        el = 10;
+                        typeNumber = 10;
                         break;
                     case ReceiverEventType.ReceiverRestarted:
-                        el = 11;
+                        typeNumber = 11;
                         break;
                 }
 
-                var sn = "";
-                var bn = "";
-                var mk = "";
-                var ff = "";
-                var fs = "";
-                var rt = "";
+                var serialNumber = "";
+                var buttonNumber = "";
+                var channelsMask = "";
+                var batteryFlag = "";
+                var position = "";
+                var controllerType = "";
 
                 if (e is AbstractRemoteControllerEvent) {
                     var ev = (AbstractRemoteControllerEvent)e;
-                    sn = ev.SerialNumber.ToString();
-                    rt = ((int)ev.RemoteControllerType).ToString();
+                    serialNumber = ev.SerialNumber.ToString();
+                    controllerType = ((int)ev.RemoteControllerType).ToString();
 
-                    fs = ev.Position.ToString();
+                    position = ev.Position.ToString();
 
                     if (e is RemoteControllerUsed) {
                         var eu = (RemoteControllerUsed)e;
-                        bn = eu.ButtonNumber.ToString();
-                        mk = IntsToFlags(eu.ChannelsActivated).ToString();
+                        buttonNumber = eu.ButtonNumber.ToString();
+                        channelsMask = IntsToFlags(eu.ChannelsActivated).ToString();
                         // Bit 0 of the battery character on the '@' base means "good", as the
                         // parser reads it.
-                        ff = ((char)(0x40 | (eu.BatteryState == RemoteControllerBatteryState.Ok ? 1 : 0))).ToString();
+                        batteryFlag = ((char)(0x40 | (eu.BatteryState == RemoteControllerBatteryState.Ok ? 1 : 0))).ToString();
                     }
 
                 } else if (e is AbstractConnectionEvent) {
-                    sn = ((AbstractConnectionEvent)e).MachineId;
+                    serialNumber = ((AbstractConnectionEvent)e).MachineId;
                 }
 
                 if (e is ManualControlUsed) {
                     var me = (ManualControlUsed)e;
-                    mk = IntsToFlags(me.ChannelsActivated).ToString();
+                    channelsMask = IntsToFlags(me.ChannelsActivated).ToString();
                 }
 
                 data.Append("&0801=" + e.InnerId.ToString());
                 data.Append("&0802=" + e.Timestamp.ToString("ddMMyyyy"));
                 data.Append("&0803=" + e.Timestamp.ToString("HHmmss"));
-                data.Append("&0804=" + el.ToString());
-                data.Append("&0805=" + sn);
-                data.Append("&0806=" + bn);
-                data.Append("&0807=" + mk);
-                data.Append("&0808=" + ff);
-                data.Append("&0809=" + fs);
-                data.Append("&0810=" + rt);
+                data.Append("&0804=" + typeNumber.ToString());
+                data.Append("&0805=" + serialNumber);
+                data.Append("&0806=" + buttonNumber);
+                data.Append("&0807=" + channelsMask);
+                data.Append("&0808=" + batteryFlag);
+                data.Append("&0809=" + position);
+                data.Append("&0810=" + controllerType);
 
                 #endregion
 
