@@ -58,16 +58,6 @@ namespace RENLABEX.CloudFlex.Models
         /// </summary>
         public ReceiverChannel(SerializationInfo info, StreamingContext context)
         {
-            SerializationContextInfo contextInfo;
-            if (context.Context == null || !(context.Context is SerializationContextInfo))
-            {
-                contextInfo = new SerializationContextInfo("Backup");
-            }
-            else
-            {
-                contextInfo = (SerializationContextInfo)context.Context;
-            }
-
             this.Number = info.GetInt32("Number");
             this.Mode = (ReceiverChannelMode)info.GetByte("Mode");
             this.IsDoubleClick = info.GetBoolean("IsDoubleClick");
@@ -82,16 +72,6 @@ namespace RENLABEX.CloudFlex.Models
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            SerializationContextInfo contextInfo;
-            if (context.Context == null || !(context.Context is SerializationContextInfo))
-            {
-                contextInfo = new SerializationContextInfo("Backup");
-            }
-            else
-            {
-                contextInfo = (SerializationContextInfo)context.Context;
-            }
-
             info.AddValue("Number", this.Number);
 
             info.AddValue("Mode", this.Mode);
@@ -99,7 +79,7 @@ namespace RENLABEX.CloudFlex.Models
             info.AddValue("Description", this.Description);
             info.AddValue("IsActive", this.IsActive);
             // Null is written as zero so the reading constructor's unboxing to TimeSpan succeeds.
-            info.AddValue("ActivationTime", (this.ActivationTime == null ? (TimeSpan)(new TimeSpan(0, 0, 0)) : this.ActivationTime));
+            info.AddValue("ActivationTime", (this.ActivationTime == null ? new TimeSpan(0, 0, 0) : this.ActivationTime));
         }
 
         #endregion

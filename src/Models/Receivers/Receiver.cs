@@ -192,7 +192,6 @@ namespace RENLABEX.CloudFlex.Models.Receivers
         /// </summary>
         public Receiver(SerializationInfo info, StreamingContext context)
         {
-            SerializationContextInfo context2 = context.Context as SerializationContextInfo ?? new SerializationContextInfo(new[] { "Backup" });
             SerialNumber = info.GetInt64(nameof(SerialNumber));
             Mac = info.GetString(nameof(Mac));
             Description = info.GetString(nameof(Description));
@@ -207,9 +206,6 @@ namespace RENLABEX.CloudFlex.Models.Receivers
         /// </summary>
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            SerializationContextInfo context2 = context.Context as SerializationContextInfo ?? new SerializationContextInfo(new[] { "Backup" });
-
-
             info.AddValue(nameof(SerialNumber), SerialNumber);
             info.AddValue(nameof(Mac), Mac);
             info.AddValue(nameof(Description), Description);

@@ -45,7 +45,6 @@ namespace RENLABEX.CloudFlex.Models.Receivers
         /// </summary>
         public ReceiverCommand(SerializationInfo info, StreamingContext context)
         {
-            SerializationContextInfo context2 = context.Context as SerializationContextInfo ?? new SerializationContextInfo(new[] { "Backup" });
             Timestamp = info.GetDateTime(nameof(Timestamp));
             Data = info.GetString(nameof(Data));
             Tag = info.GetString(nameof(Tag));
@@ -55,7 +54,6 @@ namespace RENLABEX.CloudFlex.Models.Receivers
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            SerializationContextInfo context2 = context.Context as SerializationContextInfo ?? new SerializationContextInfo(new[] { "Backup" });
             info.AddValue(nameof(Timestamp), Timestamp);
             info.AddValue(nameof(Data), Data);
             info.AddValue(nameof(Tag), Tag);

@@ -32,10 +32,6 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
 
     public ReceiverController(SerializationInfo info, StreamingContext context)
     {
-      SerializationContextInfo contextInfo = context.Context == null || !(context.Context is SerializationContextInfo)
-                                               ? new SerializationContextInfo("Backup")
-                                               : (SerializationContextInfo)context.Context;
-      
       this.SerialNumber = info.GetString("SerialNumber");
       this.Position = info.GetInt32("Position");
       this.Description = info.GetString("Description");
@@ -73,19 +69,15 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
 
     public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
     {
-      SerializationContextInfo contextInfo = context.Context == null || !(context.Context is SerializationContextInfo)
-                                               ? new SerializationContextInfo("Backup")
-                                               : (SerializationContextInfo)context.Context;
-
-      info.AddValue("SerialNumber", (object)this.SerialNumber);
+      info.AddValue("SerialNumber", this.SerialNumber);
       info.AddValue("Position", this.Position);
-      info.AddValue("Description", (object)this.Description);
+      info.AddValue("Description", this.Description);
       info.AddValue("HasAdministrationLock", this.HasAdministrationLock);
       info.AddValue("HasRemoteAddLock", this.HasRemoteAddLock);
       info.AddValue("IsActivated", this.IsActivated);
-      info.AddValue("Token", (object)this.Token);
-      info.AddValue("Buttons", (object)(this.Buttons ?? ((ICollection<ReceiverControllerButton>)new HashSet<ReceiverControllerButton>())));
-      info.AddValue("OsVersion", (object)this.OsVersion);
+      info.AddValue("Token", this.Token);
+      info.AddValue("Buttons", this.Buttons ?? new HashSet<ReceiverControllerButton>());
+      info.AddValue("OsVersion", this.OsVersion);
     }
   }
 }

@@ -120,8 +120,8 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
                                                : (SerializationContextInfo)context.Context;
 
       info.AddValue("Number", this.Number);
-      info.AddValue("Description", (object)this.Description);
-      info.AddValue("ActivationTime", (object)this.ActivationTime);
+      info.AddValue("Description", this.Description);
+      info.AddValue("ActivationTime", this.ActivationTime);
       info.AddValue("UseAscendingSlope", this.UseAscendingSlope);
       info.AddValue("Background", this.Background, typeof(ButtonBackground));
       info.AddValue("IsSignalizationMode", this.IsSignalizationMode);
@@ -131,11 +131,11 @@ namespace RENLABEX.CloudFlex.Models.Receivers.Controllers
       info.AddValue("InputStatusInactiveDescription", this.InputStatusInactiveDescription);
 
       if (contextInfo.HasRecommendation("Backup") || contextInfo.HasRecommendation("Clipboard"))
-        info.AddValue("Channels", (object)(this.Channels != null
+        info.AddValue("Channels", (this.Channels != null
                                            ? (this.Channels.Select(x => x.Number).ToList())
                                            : new List<int>()));
       else if (contextInfo.HasRecommendation("Full"))
-        info.AddValue("Channels", (object)(this.Channels ?? ((ICollection<ReceiverChannel>)new HashSet<ReceiverChannel>())));
+        info.AddValue("Channels", this.Channels ?? new HashSet<ReceiverChannel>());
     }
   }
 }
