@@ -62,7 +62,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import
 
                     // Each record is a field head (id, size) followed by its body; the loop stops
                     // when the stream position reaches its length.
-                    while (bin != null ? bin.BaseStream.Position < bin.BaseStream.Length : false)
+                    while (bin.BaseStream.Position < bin.BaseStream.Length)
                     {
                         FileContents.FieldHead head = new FieldHead();
                         head.Read(ref bin);
@@ -83,30 +83,25 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import
                                 ChannelsRawData.Add(channel);
                                 break;
                             case FieldHeaders.ChannelMax:
-                                FileContents.ChannelMax maxChannel = new RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents.ChannelMax();
+                                FileContents.ChannelMax maxChannel = new ChannelMax();
                                 maxChannel.Read(ref bin);
                                 ChannelsMaxRawData.Add(maxChannel);
                                 break;
                             // Text records are decoded with the machine's default ANSI code page,
                             // so results can differ between servers with different system locales.
                             case FieldHeaders.ChannelDescription:
-                                byte[] d = bin.ReadBytes((int)head.Size);
-                                string dd = System.Text.Encoding.Default.GetString(d);
-                                ChannelsDescriptionsRawData.Add(dd);
+                                ChannelsDescriptionsRawData.Add(Encoding.Default.GetString(bin.ReadBytes((int)head.Size)));
                                 break;
                             case FieldHeaders.Name:
-                                byte[] n = bin.ReadBytes((int)head.Size);
-                                ReceiverIdentificatorRawData = System.Text.Encoding.Default.GetString(n);
+                                ReceiverIdentificatorRawData = Encoding.Default.GetString(bin.ReadBytes((int)head.Size));
                                 break;
                             case FieldHeaders.Description:
-                                byte[] o = bin.ReadBytes((int)head.Size);
-                                string oo = System.Text.Encoding.Default.GetString(o);
-                                DescriptionsRawData.Add(oo);
+                                DescriptionsRawData.Add(Encoding.Default.GetString(bin.ReadBytes((int)head.Size)));
                                 break;
                             // Unknown record ids are skipped by their declared size, which keeps
                             // the stream aligned with the next head.
                             default:
-                                byte[] unknown = bin.ReadBytes((int)head.Size);
+                                bin.ReadBytes((int)head.Size);
                                 break;
                         }
                     }

@@ -76,28 +76,23 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import
         private List<ReceiverChannel> MaskIntsToChannels(int mask)
         {
             List<ReceiverChannel> outputList = new List<ReceiverChannel>();
-            char charFromInt = (char)mask;
-            string s = charFromInt.ToString();
             List<int> pos = new List<int>();
-            if (s.Length >= 1)
+            if (mask < 0)
             {
-                if (mask < 0)
-                {
-                    mask = 0;
-                }
+                mask = 0;
+            }
 
-                int pozition = 1;
+            int position = 1;
 
-                // Checks bits 0 through 8 (i = 1 up to 256), so at most nine channels; a negative
-                // mask is treated as 0.
-                for (int i = 1; i <= 256; i *= 2)
+            // Checks bits 0 through 8 (i = 1 up to 256), so at most nine channels; a negative
+            // mask is treated as 0.
+            for (int i = 1; i <= 256; i *= 2)
+            {
+                if ((mask & i) != 0)
                 {
-                    if ((mask & i) != 0)
-                    {
-                        pos.Add(pozition);
-                    }
-                    pozition++;
+                    pos.Add(position);
                 }
+                position++;
             }
 
             foreach (int p in pos)

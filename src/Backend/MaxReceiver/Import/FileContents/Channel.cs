@@ -16,7 +16,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
             Number = reader.ReadUInt32Safe();
 
             // The nested head is read only to advance past it; its size is not used.
-            var head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             Time = reader.ReadUInt16Safe();
         }

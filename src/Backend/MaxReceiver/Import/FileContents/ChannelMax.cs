@@ -20,17 +20,17 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
         {
             Number = reader.ReadUInt32Safe();
 
-            var head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             Time = reader.ReadUInt16Safe();
 
-            head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             // ReadCharSafe's width depends on the reader's encoding, so the bytes consumed here
             // follow that encoding.
             TransientMode = reader.ReadCharSafe();
 
-            head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             DoubleSwitchOn = reader.ReadCharSafe();
         }

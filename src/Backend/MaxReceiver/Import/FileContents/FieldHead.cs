@@ -12,7 +12,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
     public class FieldHead
     {
         /// <summary>
-        /// Remote controller identificator
+        /// Record id
         /// </summary>
         public uint Id_uint { get; set; }
 
@@ -22,7 +22,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
         public uint Size { get; set; }
 
         /// <summary>
-        /// Remote controller identificator
+        /// Record id
         /// </summary>
         public FieldHeaders Id { get; set; }
 
@@ -34,7 +34,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
             Size = reader.ReadUInt16Safe();
             // Ids not defined in FieldHeaders still cast without error and fall to the default
             // branch of the record loop.
-            Id = (FieldHeaders)Convert.ToInt64(Id_uint);
+            Id = (FieldHeaders)Id_uint;
         }
 
         public static FieldHead ReadFieldHead(ref BinaryReader reader)

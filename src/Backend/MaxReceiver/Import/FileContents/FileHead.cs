@@ -12,12 +12,12 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
     public class FileHead
     {
         /// <summary>
-        /// Remote controller identificator
+        /// Record id
         /// </summary>
         public uint Id_uint { get; set; }
 
         /// <summary>
-        /// Remote controller identificator
+        /// Record id
         /// </summary>
         public FieldHeaders Id { get; set; }
 
@@ -34,7 +34,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
             // Unlike FieldHead this head carries a version word, so the file head and the field
             // heads are read differently.
             Version = reader.ReadUInt16Safe();
-            Id = (FieldHeaders)Convert.ToInt64(Id_uint);
+            Id = (FieldHeaders)Id_uint;
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
 
                 // Bit 30 of the serial field marks an alien remote; bits 28 to 31 are cleared so
                 // the serial keeps only the low 28 bits.
-                IsAlien = ba[30] ? true : false;
+                IsAlien = ba[30];
                 ba[28] = false;
                 ba[29] = false;
                 ba[30] = false;
@@ -77,17 +77,17 @@ namespace RENLABEX.CloudFlex.Backend.MaxReceiver.Import.FileContents
             }
             
 
-            head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             Counter = reader.ReadUInt16Safe();
 
 
-            head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             ButtonsChannelsMask = reader.ReadUInt16Safe();
 
           
-            head = FieldHead.ReadFieldHead(ref reader);
+            FieldHead.ReadFieldHead(ref reader);
 
             CopyBlockadeByte = reader.ReadByteSafe();
 
