@@ -105,7 +105,7 @@ namespace RENLABEX.CloudFlex.Models
                             Size = fi.Length
                         };
                     }
-                    catch (Exception ex) { }
+                    catch (Exception) { }
                 }
             }
             return null;
@@ -207,8 +207,7 @@ namespace RENLABEX.CloudFlex.Models
         {
             using (BackupPackagesStorage defaultStorage = new BackupPackagesStorage())
             {
-                string ext = "";
-                ext += defaultStorage.CreatePackageExtension(contents);
+                string ext = defaultStorage.CreatePackageExtension(contents);
                 return string.Format(".{0}", string.IsNullOrEmpty(ext) ? "*" : ext);
             }
         }
@@ -278,7 +277,7 @@ namespace RENLABEX.CloudFlex.Models
                     long fileId = Convert.ToInt64(Path.GetFileName(f).Split('.')[0]);
                     if (fileId > i) { i = fileId; }
                 }
-                catch (Exception ex) { }
+                catch (Exception) { }
             }
 
             return i + 1;

@@ -22,11 +22,10 @@ namespace System.Reflection {
         /// generic parameters are not found; generic and nested classes are not searched.
         /// </summary>
         public static IEnumerable<MethodInfo> GetExtensionMethods(this Type type, Assembly extensionsAssembly) { // type ex. : typeof(string) or typeof(DateTime), extensionsAssembly: typeof(MyBigExtensionClass).Assembly or Assembly.GetExecutingAssembly()
-            var x = extensionsAssembly.GetTypes().Where(t => !t.IsGenericType && !t.IsNested).SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic), (t, m) => new { t, m}).
+            return extensionsAssembly.GetTypes().Where(t => !t.IsGenericType && !t.IsNested).SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic), (t, m) => new { t, m}).
                 Where(c=>c.m.IsDefined(typeof(System.Runtime.CompilerServices.ExtensionAttribute), false)).
                 Where(c=>c.m.GetParameters()[0].ParameterType == type).
                 Select(c=>c.m);
-            return x;
         }
 
         /// <summary>
