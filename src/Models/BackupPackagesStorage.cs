@@ -119,7 +119,7 @@ namespace RENLABEX.CloudFlex.Models
         public string GetReceiverStoragePath(long receiverId, bool isTemp = false)
         {
             // Creates the folder when missing, so callers always get an existing directory.
-            string path = this.BasePath + (isTemp ? TEMP_SUFFIX : "") + "/" + receiverId.ToString();
+            string path = this.ReceiverStorageDirectory(receiverId, isTemp);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
@@ -160,7 +160,12 @@ namespace RENLABEX.CloudFlex.Models
 
         public bool ReceiverStorageExists(long receiverId, bool isTemp = false)
         {
-            return Directory.Exists(this.BasePath + (isTemp ? TEMP_SUFFIX : "") + "/" + receiverId.ToString());
+            return Directory.Exists(this.ReceiverStorageDirectory(receiverId, isTemp));
+        }
+
+        private string ReceiverStorageDirectory(long receiverId, bool isTemp)
+        {
+            return this.BasePath + (isTemp ? TEMP_SUFFIX : "") + "/" + receiverId.ToString();
         }
 
         public void Remove(BackupPackage package, bool isTemp = false)
